@@ -62,6 +62,12 @@ public class Chooselevel : MonoBehaviour {
 			}
 		}
 	}
+	/// <summary>
+	/// The chosen animal's unlock progress key, as setLockTexture reads it.
+	/// </summary>
+	string unlockKey(){
+		return c==1 ? "unlockLevel1" : c==2 ? "unlockLevelBull" : "unlockLevelLion";
+	}
 	public void Back(){
 		// Returns to the location-selection scene.
 		Application.LoadLevel("Choose location");
@@ -117,7 +123,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_3(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=3){
 			PlayerPrefs.SetInt("Level_Time", 100);
 			PlayerPrefs.SetInt("Level", 3);
@@ -125,7 +131,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_4(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=4){
 			PlayerPrefs.SetInt("Level_Time", 120);
 			PlayerPrefs.SetInt("Level", 4);
@@ -133,7 +139,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_5(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=5){
 			PlayerPrefs.SetInt("Level_Time", 140);
 			PlayerPrefs.SetInt("Level", 5);
@@ -141,7 +147,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_6(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=6){
 			PlayerPrefs.SetInt("Level_Time", 160);
 			PlayerPrefs.SetInt("Level", 6);
@@ -149,7 +155,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_7(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=7){
 			PlayerPrefs.SetInt("Level_Time", 180);
 			PlayerPrefs.SetInt("Level", 7);
@@ -157,7 +163,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_8(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=8){
 			PlayerPrefs.SetInt("Level_Time", 200);
 			PlayerPrefs.SetInt("Level", 8);
@@ -165,7 +171,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_9(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=9){
 			PlayerPrefs.SetInt("Level_Time", 220);
 			PlayerPrefs.SetInt("Level", 9);
@@ -174,7 +180,7 @@ public class Chooselevel : MonoBehaviour {
 		}
 	}
 	public void Level_10(){
-		int no = PlayerPrefs.GetInt("unlockLevel1");
+		int no = PlayerPrefs.GetInt(unlockKey());
 		if(no>=10){
 			PlayerPrefs.SetInt("Level_Time", 240);
 			PlayerPrefs.SetInt("Level", 10);

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Splash : MonoBehaviour {
+
+	public void Play(){
+		Application.LoadLevel("Choose location");
+	}
+}
