@@ -140,7 +140,8 @@ public static class Program
 		return Object.FindObjectsOfType<GameObject>().FirstOrDefault(g => g.tag == tag);
 	}
 
-	/// <summary>Presses a button: calls that public method on a component of the named object.</summary>
+	/// <summary>Presses a button: calls that public method on a component of the named object; "Type.Method"
+	/// names the component where two hold the method.</summary>
 	static void Click(string name, string method)
 	{
 		GameObject target = Named(name);
@@ -148,9 +149,10 @@ public static class Program
 			Console.WriteLine("no object " + name);
 			return;
 		}
+		string[] parts = method.Split('.');
 		foreach (MonoBehaviour b in target.GetComponents<MonoBehaviour>()) {
-			var m = b.GetType().GetMethod(method, Type.EmptyTypes);
-			if (m != null) {
+			var m = b.GetType().GetMethod(parts.Last(), Type.EmptyTypes);
+			if (m != null && (parts.Length == 1 || b.GetType().Name == parts[0])) {
 				try {
 					m.Invoke(b, null);
 				} catch (System.Reflection.TargetInvocationException e) {

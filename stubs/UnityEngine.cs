@@ -248,6 +248,8 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			keyUp = pressed;
 			pressed = null;
+			// A load asked for between frames, as by the host's input, is done before this frame's calls.
+			bool loaded = Load();
 			bool more = true;
 			while (more) {
 				more = false;
@@ -271,6 +273,12 @@ namespace UnityEngine
 				Object.Destroy(d.obj);
 			}
 			keyUp = null;
+			return Load() || loaded;
+		}
+
+		/// <summary>Swaps the scene, if one was asked for: every object not kept goes, then the builder runs.</summary>
+		static bool Load()
+		{
 			if (levelToLoad == null) {
 				return false;
 			}
