@@ -50,10 +50,11 @@ public static class Program
 			return;
 		}
 		string rest = string.Join(" ", w.Skip(1));
+		string named = string.Join(" ", w.Skip(1).SkipLast(1));
 		try {
 			switch (w[0]) {
 			case "click":
-				Click(string.Join(" ", w.Skip(1).SkipLast(1)), w.Last());
+				Click(named, w.Last());
 				break;
 			case "wait":
 				Frames((int)Math.Round(Number(w[1]) / FrameLength));
@@ -68,10 +69,10 @@ public static class Program
 				bullet.SendMessage("OnCollisionEnter", new Collision(animal));
 				break;
 			case "enter":
-				GameObject zone = Named(string.Join(" ", w.Skip(1).SkipLast(1)));
+				GameObject zone = Named(named);
 				GameObject other = Tagged(w.Last());
 				if (zone == null || other == null) {
-					Console.WriteLine("no object " + (zone == null ? string.Join(" ", w.Skip(1).SkipLast(1)) : "tagged " + w.Last()));
+					Console.WriteLine("no object " + (zone == null ? named : "tagged " + w.Last()));
 					return;
 				}
 				zone.SendMessage("OnTriggerEnter", other.GetComponent<Collider>());
