@@ -69,7 +69,7 @@ public static class Program
 				bullet.SendMessage("OnCollisionEnter", new Collision(animal));
 				break;
 			case "enter":
-				GameObject zone = Named(named);
+				GameObject zone = GameObject.Find(named);
 				GameObject other = Tagged(w.Last());
 				if (zone == null || other == null) {
 					Console.WriteLine("no object " + (zone == null ? named : "tagged " + w.Last()));
@@ -79,7 +79,7 @@ public static class Program
 				break;
 			case "move":
 				string name = string.Join(" ", w.Skip(1).SkipLast(3));
-				GameObject moved = Named(name) ?? Tagged(name);
+				GameObject moved = GameObject.Find(name) ?? Tagged(name);
 				if (moved == null) {
 					Console.WriteLine("no object " + name);
 					return;
@@ -131,11 +131,6 @@ public static class Program
 		return float.Parse(s, CultureInfo.InvariantCulture);
 	}
 
-	static GameObject Named(string name)
-	{
-		return GameObject.Find(name);
-	}
-
 	static GameObject Tagged(string tag)
 	{
 		return Object.FindObjectsOfType<GameObject>().FirstOrDefault(g => g.tag == tag);
@@ -145,7 +140,7 @@ public static class Program
 	/// names the component where two hold the method.</summary>
 	static void Click(string name, string method)
 	{
-		GameObject target = Named(name);
+		GameObject target = GameObject.Find(name);
 		if (target == null) {
 			Console.WriteLine("no object " + name);
 			return;

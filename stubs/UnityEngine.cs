@@ -39,11 +39,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj)
 		{
-			if (obj is GameObject g) {
-				Engine.scene.Remove(g);
-			} else if (obj is Component c) {
-				c.gameObject.components.Remove(c);
-			}
+			Engine.scene.Remove((GameObject)obj);
 		}
 
 		public static void Destroy(Object obj, float t)
@@ -73,10 +69,6 @@ namespace UnityEngine
 		internal bool active = true;
 		public string tag = "Untagged";
 		public Transform transform { get; internal set; }
-
-		public GameObject() : this("New Game Object")
-		{
-		}
 
 		public GameObject(string name)
 		{
