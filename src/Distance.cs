@@ -14,10 +14,10 @@ public class Distance : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// While b stays true, a new coroutine starts every frame, and each one resets the speeds
-		// after 5 seconds.
+		// b asks for one coroutine, which resets the speeds after 5 seconds.
 		if(b)
 		{
+			b = false;
 			StartCoroutine ("BullSpeedSlow");
 		}
 	}

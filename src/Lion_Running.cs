@@ -43,10 +43,9 @@ public class Lion_Running : MonoBehaviour
 		{
 			GetComponent<Animation> ().Stop("lion attack");
 			GetComponent<Animation> ().Play("Lion Running");
-			transform.Translate(Vector3.forward * Time.deltaTime * speed);
 		}
 
-		// Applies every frame in both branches, so the idle run moves at twice speed.
+		// Applies every frame in both branches: the run, and the base of a charge.
 		transform.Translate(Vector3.forward * Time.deltaTime * speed);
 
 	}

@@ -37,10 +37,9 @@ public class Loon_movement : MonoBehaviour {
 		{
 			GetComponent<Animation> ().Stop("lion attack");
 			GetComponent<Animation> ().Play("Take 001");
-			transform.Translate(Vector3.forward * Time.deltaTime * speed);
 		}
 		
-		// Runs in both branches, doubling the base movement while not charging.
+		// Runs in both branches: the roam, and the base of a charge.
 		transform.Translate(Vector3.forward * Time.deltaTime * speed);
 	}
 	public void lookAtplayer()

@@ -39,7 +39,6 @@ public class Bull_Running : MonoBehaviour {
 		{
 			GetComponent<Animation>().Stop("Bull Attack");
 			GetComponent<Animation>().Play("Bull Running");
-			transform.Translate(Vector3.forward * Time.deltaTime * speed);
 
 		}
 		transform.Translate(Vector3.forward * Time.deltaTime * speed);

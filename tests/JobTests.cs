@@ -137,6 +137,8 @@ public class JobTests : Play
 		Assert.InRange(runner.position.z - ran, 9, 11);
 		Run("wait 5");
 		Assert.Equal(5f, Deer_movment.speed);
+		Run("enter Distance Deer", "wait 1");
+		Assert.Equal(8f, Deer_movment.speed);
 	}
 
 	[Fact]
