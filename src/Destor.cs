@@ -30,49 +30,34 @@ public class Destor : MonoBehaviour {
 		if(a == 1 && col.gameObject.tag =="Deer")
 		{
 			Instantiate(efectpart,transform.position,Quaternion.identity);
-			Vector3 temp = col.gameObject.transform.position;
-			Instantiate(DeadAnim_Deer,temp,col.gameObject.transform.rotation);
+			Instantiate(DeadAnim_Deer,col.gameObject.transform.position,col.gameObject.transform.rotation);
 			Destroy(col.gameObject);
 			// Board and Play_Area must both be attached to the object named Main Camera.
-			GameObject temp2 = GameObject.Find("Main Camera");
-			Board script1 = temp2.GetComponent<Board>();
-			Play_Area script2 = temp2.GetComponent<Play_Area> ();
-			script1.Counts();
-			script2.Check ();
+			GameObject mainCamera = GameObject.Find("Main Camera");
+			mainCamera.GetComponent<Board>().Counts();
+			mainCamera.GetComponent<Play_Area> ().Check ();
 			// The reward persists across sessions: deer 100, bull 120, lion 140.
-			int ss = PlayerPrefs.GetInt("reword");
-			ss = ss + 100;
-			PlayerPrefs.SetInt("reword", ss);
+			PlayerPrefs.SetInt("reword", PlayerPrefs.GetInt("reword") + 100);
 		}
 		if(a == 2 && col.gameObject.tag =="Bull")
 		{
 			Instantiate(efectpart,transform.position,Quaternion.identity);
-			Vector3 temp = col.gameObject.transform.position;
-			Instantiate(DeadAnim_Bull,temp,col.gameObject.transform.rotation);
+			Instantiate(DeadAnim_Bull,col.gameObject.transform.position,col.gameObject.transform.rotation);
 			Destroy(col.gameObject);
-			GameObject temp2 = GameObject.Find("Main Camera");
-			Board script1 = temp2.GetComponent<Board>();
-			Play_Area script2 = temp2.GetComponent<Play_Area> ();
-			script1.Counts();
-			script2.Check ();
-			int ss = PlayerPrefs.GetInt("reword");
-			ss = ss + 120;
-			PlayerPrefs.SetInt("reword", ss);
+			GameObject mainCamera = GameObject.Find("Main Camera");
+			mainCamera.GetComponent<Board>().Counts();
+			mainCamera.GetComponent<Play_Area> ().Check ();
+			PlayerPrefs.SetInt("reword", PlayerPrefs.GetInt("reword") + 120);
 		}
 		if(a == 3 && col.gameObject.tag =="Lion")
 		{
 			Instantiate(efectpart,transform.position,Quaternion.identity);
-			Vector3 temp = col.gameObject.transform.position;
-			Instantiate(DeadAnim_Lion,temp,col.gameObject.transform.rotation);
+			Instantiate(DeadAnim_Lion,col.gameObject.transform.position,col.gameObject.transform.rotation);
 			Destroy(col.gameObject);
-			GameObject temp2 = GameObject.Find("Main Camera");
-			Board script1 = temp2.GetComponent<Board>();
-			Play_Area script2 = temp2.GetComponent<Play_Area> ();
-			script1.Counts();
-			script2.Check ();
-			int ss = PlayerPrefs.GetInt("reword");
-			ss = ss + 140;
-			PlayerPrefs.SetInt("reword", ss);
+			GameObject mainCamera = GameObject.Find("Main Camera");
+			mainCamera.GetComponent<Board>().Counts();
+			mainCamera.GetComponent<Play_Area> ().Check ();
+			PlayerPrefs.SetInt("reword", PlayerPrefs.GetInt("reword") + 140);
 		}
 	}
 }
