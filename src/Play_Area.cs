@@ -38,9 +38,7 @@ public class Play_Area : MonoBehaviour
 	{
 		// Throws if no object named "foradd" with this component exists in the scene, so the ad
 		// object must be present before this level loads.
-		GameObject gh = GameObject.Find ("foradd");
-		GoogleMobileAdsDemoScript addscript = gh.GetComponent<GoogleMobileAdsDemoScript> ();
-		addscript.HideBannerAds ();
+		GameObject.Find ("foradd").GetComponent<GoogleMobileAdsDemoScript> ().HideBannerAds ();
 		NoInternetAlert.enabled=false;
 		BackGroundSound.Play ();
 		Complet_Level.enabled =false;
@@ -48,9 +46,9 @@ public class Play_Area : MonoBehaviour
 		Paush_canvas.enabled = false;
 		// "Enemy" picks the reward table: 1 for deer, 2 for bulls, anything else (including a
 		// missing key, which reads as 0) for lions.
-		int kj = PlayerPrefs.GetInt ("Enemy");
+		int enemy = PlayerPrefs.GetInt ("Enemy");
 		
-		if (kj == 1) {
+		if (enemy == 1) {
 			b = PlayerPrefs.GetInt("Level");
 
 			// Any level outside 1 to 9, including 0 from a missing key, gets the top reward.
@@ -96,7 +94,7 @@ public class Play_Area : MonoBehaviour
 			}
 			
 		}
-		else if(kj==2)
+		else if(enemy==2)
 		{
 			// Bull rewards are the deer rewards times 1.2, for example 500 * 1.2 = 600 at level 2.
 			b = PlayerPrefs.GetInt("Level");
@@ -189,7 +187,7 @@ public class Play_Area : MonoBehaviour
 			}
 		}
 
-		// Same key as kj, so the icon, the name and the reward table always agree on the enemy
+		// Same key as enemy, so the icon, the name and the reward table always agree on the enemy
 		// type.
 		a = PlayerPrefs.GetInt ("Enemy");
 		// Deer_icon needs at least three entries; index 2 also covers every value other than 1 and
@@ -229,20 +227,18 @@ public class Play_Area : MonoBehaviour
 	{
 		if (Playon==true) {
 			
-			GameObject bullet = GameObject.Find ("Bulet_pos");
-			runbullet runn = bullet.GetComponent<runbullet> ();
-			runn.Gun_music.enabled=false;
-			runn.Reload_music.enabled=false;
+			runbullet gun = GameObject.Find ("Bulet_pos").GetComponent<runbullet> ();
+			gun.Gun_music.enabled=false;
+			gun.Reload_music.enabled=false;
 			// sound_Icon[1] is the muted icon and sound_Icon[0] the playing one.
 			Sound.texture=sound_Icon[1];
 			BackGroundSound.Stop ();
 			Playon=false;
 		}
 		else{
-			GameObject bullet = GameObject.Find ("Bulet_pos");
-			runbullet runn = bullet.GetComponent<runbullet> ();
-			runn.Gun_music.enabled=true;
-			runn.Reload_music.enabled=true;
+			runbullet gun = GameObject.Find ("Bulet_pos").GetComponent<runbullet> ();
+			gun.Gun_music.enabled=true;
+			gun.Reload_music.enabled=true;
 			Sound.texture=sound_Icon[0];
 			BackGroundSound.Play ();
 			Playon=true;
@@ -277,10 +273,7 @@ public class Play_Area : MonoBehaviour
 	public void Home()
 	{
 		
-		GameObject gh = GameObject.Find ("foradd");
-		GoogleMobileAdsDemoScript addscript = gh.GetComponent<GoogleMobileAdsDemoScript> ();
-		addscript.showI()
-		;
+		GameObject.Find ("foradd").GetComponent<GoogleMobileAdsDemoScript> ().showI ();
 		// timeScale is reset after the load call because time scale is global and would otherwise
 		// stay at zero in the next scene.
 		Application.LoadLevel ("Splash");
@@ -333,8 +326,7 @@ public class Play_Area : MonoBehaviour
 	public void CompletLevel_Next()
 	{
 		// Each next level gets 20 more time units than the last; a missing key starts from 0.
-		int totaltime = PlayerPrefs.GetInt ("Level_Time");
-		PlayerPrefs.SetInt ("Level_Time", totaltime + 20);
+		PlayerPrefs.SetInt ("Level_Time", PlayerPrefs.GetInt ("Level_Time") + 20);
 		Application.LoadLevel ("PlayArea");
 	}
 	/// <summary>
@@ -353,13 +345,13 @@ public class Play_Area : MonoBehaviour
 			
 			// Level is saved before the unlock check, so Next loads the following level.
 			PlayerPrefs.SetInt("Level", _currLevel+1);
-			int levelNew=PlayerPrefs.GetInt ("unlockLevel1");
+			int unlockLevel=PlayerPrefs.GetInt ("unlockLevel1");
 			
 			// The unlock counter only rises by one, and only when the new level is past it.
 			// Replaying an older level leaves it unchanged.
-			if(_currLevel+1 > levelNew){
+			if(_currLevel+1 > unlockLevel){
 				
-				PlayerPrefs.SetInt("unlockLevel1", levelNew+1);
+				PlayerPrefs.SetInt("unlockLevel1", unlockLevel+1);
 			}
 			
 		}
@@ -372,11 +364,11 @@ public class Play_Area : MonoBehaviour
 			}
 			
 			PlayerPrefs.SetInt("Level", _currLevel+1);
-			int levelNew=PlayerPrefs.GetInt ("unlockLevelBull");
+			int unlockLevel=PlayerPrefs.GetInt ("unlockLevelBull");
 			
-			if(_currLevel+1 > levelNew){
+			if(_currLevel+1 > unlockLevel){
 				
-				PlayerPrefs.SetInt("unlockLevelBull", levelNew+1);
+				PlayerPrefs.SetInt("unlockLevelBull", unlockLevel+1);
 			}
 			
 		}
@@ -389,11 +381,11 @@ public class Play_Area : MonoBehaviour
 			}
 			
 			PlayerPrefs.SetInt("Level", _currLevel+1);
-			int levelNew=PlayerPrefs.GetInt ("unlockLevelLion");
+			int unlockLevel=PlayerPrefs.GetInt ("unlockLevelLion");
 			
-			if(_currLevel+1 > levelNew){
+			if(_currLevel+1 > unlockLevel){
 				
-				PlayerPrefs.SetInt("unlockLevelLion", levelNew+1);
+				PlayerPrefs.SetInt("unlockLevelLion", unlockLevel+1);
 			}
 			
 		}
@@ -406,17 +398,16 @@ public class Play_Area : MonoBehaviour
 	public void Check()
 	{
 		
-		GameObject bullet = GameObject.Find ("Main Camera");
-		Board boardrun = bullet.GetComponent<Board> ();
+		Board board = GameObject.Find ("Main Camera").GetComponent<Board> ();
 		
 		if (b == 1) {
-			if (boardrun.Count==3) {
+			if (board.Count==3) {
 				CompletLevel ();
 				LevelCompletAdd ();
 			}
 		}else if(b==2)
 		{
-			if (boardrun.Count==5) {
+			if (board.Count==5) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -425,7 +416,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else if(b==3)
 		{
-			if (boardrun.Count==8) {
+			if (board.Count==8) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -434,7 +425,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else if(b==4)
 		{
-			if (boardrun.Count==10) {
+			if (board.Count==10) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -443,7 +434,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else if(b==5)
 		{
-			if (boardrun.Count==13) {
+			if (board.Count==13) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -452,7 +443,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else if(b==6)
 		{
-			if (boardrun.Count==15) {
+			if (board.Count==15) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -461,7 +452,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else if(b==7)
 		{
-			if (boardrun.Count==17) {
+			if (board.Count==17) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -470,7 +461,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else if(b==8)
 		{
-			if (boardrun.Count==19) {
+			if (board.Count==19) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -479,7 +470,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else if(b==9)
 		{
-			if (boardrun.Count==21) {
+			if (board.Count==21) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -488,7 +479,7 @@ public class Play_Area : MonoBehaviour
 		}
 		else
 		{
-			if (boardrun.Count==23) {
+			if (board.Count==23) {
 				
 				CompletLevel ();
 				LevelCompletAdd ();
@@ -507,21 +498,14 @@ public class Play_Area : MonoBehaviour
 		slider.SetActive (false);
 		
 		
-		GameObject bullet = GameObject.Find ("Main Camera");
+		GameObject mainCamera = GameObject.Find ("Main Camera");
 		// levelUpValueSet runs on the Play_Area attached to "Main Camera", which is assumed to be
 		// this one, so "a" comes from that instance.
-		Play_Area boardrun = bullet.GetComponent<Play_Area> ();
-		boardrun.levelUpValueSet ();
+		mainCamera.GetComponent<Play_Area> ().levelUpValueSet ();
 		
-		GameObject bulletrun = GameObject.Find ("Main Camera");
-		Board boardrunn = bulletrun.GetComponent<Board> ();
-		
-		GameObject bullett = GameObject.Find ("Main Camera");
-		Timer boardrunnr = bullett.GetComponent<Timer> ();
-		
-		Level_Complet_point.text = boardrunn.Count.ToString ();
+		Level_Complet_point.text = mainCamera.GetComponent<Board> ().Count.ToString ();
 		// Stopping by name only stops a coroutine that was also started by name.
-		boardrunnr.  StopCoroutine ("GoTimer");
+		mainCamera.GetComponent<Timer> ().StopCoroutine ("GoTimer");
 	}
 	private IEnumerator checkInternetConnection()
 	{
@@ -530,9 +514,7 @@ public class Play_Area : MonoBehaviour
 		if(www.error == null)
 		{
 			
-			GameObject gh = GameObject.Find ("foradd");
-			GoogleMobileAdsDemoScript addscript = gh.GetComponent<GoogleMobileAdsDemoScript> ();
-			addscript.showI();
+			GameObject.Find ("foradd").GetComponent<GoogleMobileAdsDemoScript> ().showI();
 			FreeCoin.interactable=false;
 			StartCoroutine ("buttonTrue");
 		}
@@ -554,9 +536,7 @@ public class Play_Area : MonoBehaviour
 	public void LevelCompletAdd()
 	{
 		
-		GameObject gh = GameObject.Find ("foradd");
-		GoogleMobileAdsDemoScript addscript = gh.GetComponent<GoogleMobileAdsDemoScript> ();
-		addscript.showStartUpIntertial();
+		GameObject.Find ("foradd").GetComponent<GoogleMobileAdsDemoScript> ().showStartUpIntertial();
 		
 	}
 }
