@@ -80,25 +80,16 @@ public class Game_over : MonoBehaviour
         // ad again.
         if (i == 0) {
             Game_Over_Canvas.enabled = true;
-            GameObject g = GameObject.Find ("Main Camera");
-            Board B = g.GetComponent<Board> ();
-            Deer.text = B.Count.ToString ();
+            Board board = GameObject.Find ("Main Camera").GetComponent<Board> ();
+            Deer.text = board.Count.ToString ();
 			if (a==1) {
-				int deerpoint = B.Count;
-				deerpoint = deerpoint *100;
-				reward.text ="$ " +  deerpoint.ToString ();
+				reward.text ="$ " +  (board.Count *100).ToString ();
 			} else if (a==2) {
-				int deerpoint = B.Count;
-				deerpoint = deerpoint *120;
-				reward.text ="$ " +  deerpoint.ToString ();
+				reward.text ="$ " +  (board.Count *120).ToString ();
 			} else {
-				int deerpoint = B.Count;
-				deerpoint = deerpoint * 140;
-				reward.text = "$ " + deerpoint.ToString ();
+				reward.text = "$ " + (board.Count * 140).ToString ();
 			}
-			GameObject ad = GameObject.Find ("foradd");
-			GoogleMobileAdsDemoScript adz = ad.GetComponent<GoogleMobileAdsDemoScript> ();
-			adz.showI ();
+			GameObject.Find ("foradd").GetComponent<GoogleMobileAdsDemoScript> ().showI ();
 
         }
     }
@@ -112,9 +103,7 @@ public class Game_over : MonoBehaviour
 
     public void Home ()
     {
-        GameObject ad = GameObject.Find("foradd");
-        GoogleMobileAdsDemoScript adz = ad.GetComponent<GoogleMobileAdsDemoScript>();
-        adz.showStartUpIntertial();
+        GameObject.Find("foradd").GetComponent<GoogleMobileAdsDemoScript>().showStartUpIntertial();
         Application.LoadLevel ("Splash");
         Time.timeScale = 1;
        
