@@ -29,11 +29,7 @@ public class Lion_Running : MonoBehaviour
 			transform.Translate(Vector3.forward * Time.deltaTime * 8f);
 			if (playerdistance <1 )
 			{
-				GameObject myplayer;
-				myplayer = GameObject.Find ("Main Camera");
-
-				Game_over script = myplayer.GetComponent<Game_over> ();
-				script.Game_Over_Canvas.enabled = true;
+				GameObject.Find ("Main Camera").GetComponent<Game_over> ().Game_Over_Canvas.enabled = true;
 				// Freezing time stops this Update moving the lion further, but the game-over check
 				// repeats each frame.
 				Time.timeScale = 0;

@@ -6,10 +6,7 @@ public class Loding : MonoBehaviour
 	void Start ()
 	{
 		// The ad object must be named "foradd" in the loaded scene or this lookup fails.
-		GameObject myaddscript;
-		myaddscript = GameObject.Find("foradd");
-		GoogleMobileAdsDemoScript script = myaddscript.GetComponent<GoogleMobileAdsDemoScript> ();
-		script.HideBannerAds ();
+		GameObject.Find("foradd").GetComponent<GoogleMobileAdsDemoScript> ().HideBannerAds ();
 		// The banner is hidden before the play scene loads so it does not cover gameplay.
 		Application.LoadLevel ("PlayArea");
 	}

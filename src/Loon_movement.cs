@@ -25,11 +25,7 @@ public class Loon_movement : MonoBehaviour {
 			transform.Translate(Vector3.forward * Time.deltaTime * 4f);
 			if (playerdistance <1 )
 			{
-				GameObject myplayer;
-				myplayer = GameObject.Find ("Main Camera");
-				
-				Game_over script = myplayer.GetComponent<Game_over> ();
-				script.Game_Over_Canvas.enabled = true;
+				GameObject.Find ("Main Camera").GetComponent<Game_over> ().Game_Over_Canvas.enabled = true;
 				Time.timeScale = 0;
 			}
 		}

@@ -29,9 +29,7 @@ public class Bull_Running : MonoBehaviour {
 			// Contact within 1 unit shows the game-over canvas and sets timeScale to 0, which
 			// makes deltaTime 0 and halts all movement.
 			if(this.playerdistance < 1.0f){
-				GameObject temp = GameObject.Find("Main Camera");
-				Game_over temp2 = temp.GetComponent<Game_over>();
-				temp2.Game_Over_Canvas.enabled = true;
+				GameObject.Find("Main Camera").GetComponent<Game_over>().Game_Over_Canvas.enabled = true;
 				Time.timeScale=0;
 			}
 		}
