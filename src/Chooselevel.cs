@@ -36,8 +36,7 @@ public class Chooselevel : MonoBehaviour {
 	void Update () {
 		// The count is reread every frame so coins added elsewhere show without reopening the
 		// screen.
-		int temp =PlayerPrefs.GetInt("reword");
-		Reword.text = temp.ToString();
+		Reword.text = PlayerPrefs.GetInt("reword").ToString();
 	}
 	/// <summary>
 	/// Hides the first unlockLevel lock images for the chosen animal. The stored count must not
@@ -189,11 +188,9 @@ public class Chooselevel : MonoBehaviour {
 	}
 	IEnumerator displayBannerAdd(){
 		// The delay gives the "foradd" object time to exist. GameObject.Find returns null if it is
-		// absent, and the next line would then throw.
+		// absent, and the call on it would then throw.
 		yield return new WaitForSeconds(1.5f);
-		GameObject BannerAdd = GameObject.Find("foradd");
-		GoogleMobileAdsDemoScript ChooseLevelBannerAdd = BannerAdd.GetComponent<GoogleMobileAdsDemoScript>(); 
-		ChooseLevelBannerAdd.showB();
+		GameObject.Find("foradd").GetComponent<GoogleMobileAdsDemoScript>().showB();
 	}
 	IEnumerator checkInternetConnection(){
 		WWW www = new WWW("http://google.com");
@@ -202,9 +199,7 @@ public class Chooselevel : MonoBehaviour {
 		// coins are granted.
 		if (www.error == null) {
             Vungle.playAd(false, string.Empty);
-			int reword =PlayerPrefs.GetInt("reword");
-			reword+=10;
-			PlayerPrefs.SetInt("reword",reword);
+			PlayerPrefs.SetInt("reword",PlayerPrefs.GetInt("reword")+10);
 			// update the button
 			bt.interactable =false;
 			
